@@ -717,8 +717,8 @@ namespace content
         private void AudioSpeedSlider_ProgressChanged(object sender, SeekBar.ProgressChangedEventArgs e)
         {
             // The reverse of setInitialValues, which sets progress to floor(rate × 5). For
-            // example, a rate of 1.5 gives a progress of 7.
-            var prog = e.Progress / App.fontSizeMinValue;
+            // example, a rate of 1.5 gives a progress of 7, which is stored as 1.4.
+            var prog = e.Progress / 5.0;
             App.save.Edit().PutString("audioSpeedRate", prog.ToString()).Commit();
         }
 
@@ -1159,8 +1159,8 @@ namespace content
         private void setInitialValues()
         {
             // Starting progress values
-            settingsNumberButtonFontSizeSlider.Progress = App.save.GetInt("settingsButtonFont", 5) - 5;
-            settingsVerseButtonFontSizeSlider.Progress = App.save.GetInt("settingsVerseFont", 5) - 5;
+            settingsNumberButtonFontSizeSlider.Progress = App.save.GetInt("settingsButtonFont", 5) - App.fontSizeMinValue;
+            settingsVerseButtonFontSizeSlider.Progress = App.save.GetInt("settingsVerseFont", 5) - App.fontSizeMinValue;
             settingsNumberButtonMarginSlider.Progress = App.save.GetInt("settingsButtonMarginBottom", 0) + 100;
             settingsVerseButtonMarginSlider.Progress = App.save.GetInt("settingsVerseMarginBottom", 0);
             // The slider position is the length of the saved string of spaces.
@@ -1173,10 +1173,10 @@ namespace content
             audioSpeedSlider.Progress = ((int)floorTemp);
 
             // Settings page things
-            settingsVerseButton1.SetTextSize(ComplexUnitType.Sp, settingsNumberButtonFontSizeSlider.Progress + 5);
-            settingsVerseButton2.SetTextSize(ComplexUnitType.Sp, settingsNumberButtonFontSizeSlider.Progress + 5);
-            settingsVerseText1.SetTextSize(ComplexUnitType.Sp, settingsVerseButtonFontSizeSlider.Progress + 5);
-            settingsVerseText2.SetTextSize(ComplexUnitType.Sp, settingsVerseButtonFontSizeSlider.Progress + 5);
+            settingsVerseButton1.SetTextSize(ComplexUnitType.Sp, settingsNumberButtonFontSizeSlider.Progress + App.fontSizeMinValue);
+            settingsVerseButton2.SetTextSize(ComplexUnitType.Sp, settingsNumberButtonFontSizeSlider.Progress + App.fontSizeMinValue);
+            settingsVerseText1.SetTextSize(ComplexUnitType.Sp, settingsVerseButtonFontSizeSlider.Progress + App.fontSizeMinValue);
+            settingsVerseText2.SetTextSize(ComplexUnitType.Sp, settingsVerseButtonFontSizeSlider.Progress + App.fontSizeMinValue);
             // Applies the restored opacity to whatever background getRGB set.
             verseSampleScrollView.Background.Alpha = settingsOpacitySlider.Progress;
 
