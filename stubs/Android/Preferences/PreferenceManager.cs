@@ -30,7 +30,7 @@ namespace Android.Preferences
             {
                 values.Clear();
                 if (!File.Exists(FilePath)) { return; }
-                foreach (var entry in XDocument.Load(FilePath).Root.Elements())
+                foreach (var entry in XDocument.Load(FilePath, LoadOptions.PreserveWhitespace).Root.Elements())
                 {
                     values[(string)entry.Attribute("name")] = entry.Name == "int" ? (object)(int)entry.Attribute("value") : entry.Value;
                 }
