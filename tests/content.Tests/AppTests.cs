@@ -54,10 +54,11 @@ namespace content.Tests
         public void GoToFlag_OpensItsPage_TheFirstInOrderWinning(string flag, string page)
         {
             FirstRun();
-            App.wasAppLoadedBefore = false;
-            typeof(App).GetField(flag).SetValue(null, true);
-            App.goToNotesListDirectly = true;
-            new Device.Phone().Start();
+            Restart(set: () =>
+            {
+                typeof(App).GetField(flag).SetValue(null, true);
+                App.goToNotesListDirectly = true;
+            });
 
             Assert.Equal(new[] { page }, Host.Activities.Select(a => a.GetType().Name));
         }

@@ -31,8 +31,8 @@ namespace content.Tests
             return Restart(offline);
         }
 
-        /// <summary>A new process on the same phone: the app's statics as they start.</summary>
-        public static Phone Restart(bool offline = false)
+        /// <summary>A new process on the same phone: the app's statics as they start, then set as asked.</summary>
+        public static Phone Restart(bool offline = false, Action set = null)
         {
             App.wasAppLoadedBefore = false;
             App.goToBibleOneYearDirectly = App.goToSearchDirectly = App.goToSettingsDirectly = false;
@@ -40,6 +40,7 @@ namespace content.Tests
             App.bookNamesArray.Clear();
             App.shortBookNamesArray.Clear();
             App.currentVerseArrayForSearch.Clear();
+            set?.Invoke();
             var phone = new Phone(offline);
             phone.Start();
             return phone;
