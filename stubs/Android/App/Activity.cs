@@ -43,7 +43,7 @@ namespace Android.App
         public static Context Context { get; } = new Application();
     }
 
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+    public enum Result { Canceled = 0, Ok = -1 }
 
     public class Dialog
     {

@@ -31,7 +31,6 @@ namespace Android.Content
         ClearTask = 0x8000,
         ReorderToFront = 0x20000,
         ClearTop = 0x4000000,
-        NewTask = 0x10000000,
     }
 
     public class Intent
@@ -83,7 +82,7 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-    public enum LaunchMode { Multiple, SingleTop, SingleTask, SingleInstance }
+    public enum LaunchMode { SingleTop = 1, SingleTask = 2 }
 
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+    public enum ScreenOrientation { Portrait = 1 }
 }

@@ -21,11 +21,6 @@ namespace Android.Graphics
 
         public Color(int argb) { this.argb = unchecked((uint)argb); }
 
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
-        public byte B => (byte)argb;
-
         public int ToArgb() => unchecked((int)argb);
 
         public static Color Transparent => new Color(0);
@@ -48,8 +43,6 @@ namespace Android.Graphics
             }
             throw new Java.Lang.IllegalArgumentException("Unknown color");
         }
-
-        public override string ToString() => "#" + argb.ToString("X8");
     }
 
     public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
@@ -84,7 +77,7 @@ namespace Android.Graphics
 
         internal Bitmap(byte[] data) { this.data = data; }
 
-        public enum CompressFormat { Jpeg, Png, Webp }
+        public enum CompressFormat { Jpeg }
 
         /// <summary>The stand-in writes the picked file's bytes as they are, without encoding them again.</summary>
         public bool Compress(CompressFormat format, int quality, Stream stream)

@@ -113,7 +113,7 @@ namespace Android.Provider
 
 namespace Android.Util
 {
-    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
+    public enum ComplexUnitType { Sp = 2 }
 
     public class DisplayMetrics
     {

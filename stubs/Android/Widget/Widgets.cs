@@ -224,7 +224,7 @@ namespace Android.Widget
         public ScrollView(Context context) : base(context) { }
     }
 
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Short = 0 }
 
     public class Toast
     {
