@@ -72,15 +72,16 @@ namespace Device
             var verb = words[0];
             var target = words.Length > 1 ? words[1] : "";
             var value = words.Length > 2 ? words[2] : "";
+            var rest = words.Length > 1 ? command.Trim().Substring(verb.Length + 1) : "";
             var dialog = Host.Dialogs.LastOrDefault();
-            if (verb == "tap" && dialog != null && dialog.Buttons.Contains(command.Trim().Substring(4)))
+            if (verb == "tap" && dialog != null && dialog.Buttons.Contains(rest))
             {
-                Host.Tap(dialog, command.Trim().Substring(4));
+                Host.Tap(dialog, rest);
             }
-            else if (verb == "tap")
+            else if (verb == "tap" && rest != "")
             {
-                var view = Find(command.Trim().Substring(4));
-                if (view == null) { return "No such view: " + command.Trim().Substring(4) + "\n"; }
+                var view = Find(rest);
+                if (view == null) { return "No such view: " + rest + "\n"; }
                 Host.Tap(view);
             }
             else if (verb == "seek" && Find(target) is SeekBar bar)
@@ -100,9 +101,9 @@ namespace Device
             {
                 Host.Back();
             }
-            else if ((verb == "pick" || verb == "cancel") && Host.IsPicking)
+            else if (((verb == "pick" && rest != "") || verb == "cancel") && Host.IsPicking)
             {
-                Host.Pick(verb == "pick" ? command.Trim().Substring(5) : null);
+                Host.Pick(verb == "pick" ? rest : null);
             }
             else
             {
