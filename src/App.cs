@@ -211,7 +211,10 @@ namespace content
 
                 // The whole scripture file is loaded into memory from the assets on the UI thread;
                 // a missing asset throws here before the crash handlers below are attached.
-                xDocBible = XElement.Load(this.Assets.Open(content.myClass.myClass.bibleXmlLink));
+                using (System.IO.Stream bibleStream = this.Assets.Open(content.myClass.myClass.bibleXmlLink))
+                {
+                    xDocBible = XElement.Load(bibleStream);
+                }
                 // Index 0 of both name lists holds a placeholder so a book number from 1 to 66 can
                 // be used directly as the list index.
                 bookNamesArray.Add("Empty");
@@ -429,9 +432,9 @@ namespace content
             if ((sp.Contains("highlightTempSaveColorA") == false) | (forceDefaultLoad == true))
             {
                 sp.Edit().PutString("highlightTempSaveColorA", "255").Commit();
-                sp.Edit().PutString("highlightTempSaveColorA", "0").Commit();
-                sp.Edit().PutString("highlightTempSaveColorA", "0").Commit();
-                sp.Edit().PutString("highlightTempSaveColorA", "255").Commit();
+                sp.Edit().PutString("highlightTempSaveColorR", "0").Commit();
+                sp.Edit().PutString("highlightTempSaveColorG", "0").Commit();
+                sp.Edit().PutString("highlightTempSaveColorB", "255").Commit();
             }
             if ((sp.Contains("settingsVerseTextFontFamily") == false) | (forceDefaultLoad == true))
             {

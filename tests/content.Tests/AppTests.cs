@@ -18,6 +18,7 @@ namespace content.Tests
             Assert.Equal("43", Stored("selectedBook"));
             Assert.Equal("playlist45SelectedChapter6", Stored("playlist45SelectedChapter6"));
             Assert.Equal("15", Stored("recentChapter1"));
+            Assert.Equal(new[] { "255", "0", "0", "255" }, new[] { "A", "R", "G", "B" }.Select(part => Stored("highlightTempSaveColor" + part)));
             Assert.Equal(67, App.bookNamesArray.Count);
             Assert.Equal("Rom", App.shortBookNamesArray[45]);
             Assert.Equal(new[] { "verseSelector" }, Host.Activities.Select(a => a.GetType().Name));
