@@ -75,7 +75,7 @@ namespace content {
             if(App.save.GetString("settingsImageValue","") == "Your"){
                 try{
                     var documentsPath      = System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.ApplicationData),"11.jpg");
-                    mainLayout.Background = Android.Graphics.Drawables.Drawable.CreateFromPath(documentsPath);
+                    mainLayout.Background = Android.Graphics.Drawables.Drawable.CreateFromPath(documentsPath) ?? throw new Java.IO.FileNotFoundException(documentsPath);
                 }
                 catch(Exception error){
                     App.save.Edit().PutString("settingsImageValue","Color").Commit();

@@ -865,11 +865,12 @@ namespace content
                 try
                 {
                     var localPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "11.jpg");
-                    verseSampleScrollView.Background = Drawable.CreateFromPath(localPath);
+                    verseSampleScrollView.Background = Drawable.CreateFromPath(localPath) ?? throw new Java.IO.FileNotFoundException(localPath);
                 }
                 catch (Exception e)
                 {
                     App.save.Edit().PutString("settingsImageValue", "Color").Commit();
+                    verseSampleScrollView.SetBackgroundColor(backgroundColor);
 
                     messageDialogAlgo(e.Message + " - " + myClass.myClass.image11Error);
                 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Android.App;
 using Android.Widget;
+using Plugin.GoogleAnalytics;
 using Xunit;
 using static content.Tests.TestPhone;
 
@@ -41,6 +42,21 @@ namespace content.Tests
             phone.Run("tap Bíblia em 1 Ano");
             phone.Run("back");
             Assert.Equal("verseSelector", Page);
+        }
+
+        [Fact]
+        public void OwnImageGone_TheColourAndAMessageShow_AndThePageOpens()
+        {
+            FirstRun();
+            Store("settingsImageValue", "Your");
+            TrackerManager.SentViews.Clear();
+            var phone = Restart();
+
+            var screen = phone.Run("tap Bíblia em 1 Ano");
+            Assert.Empty(TrackerManager.SentViews);
+            Assert.Contains("titleTextMain: Bíblia em 1 Ano\n", screen);
+            Assert.Contains(" - " + myClass.myClass.image11Error + "\n", screen);
+            Assert.Equal("Color", Stored("settingsImageValue"));
         }
 
         [Fact]

@@ -64,6 +64,13 @@ namespace content.Tests
             Assert.Equal(File.ReadAllBytes(picked), File.ReadAllBytes(copy));
             Assert.Equal("Your", Stored("settingsImageValue"));
             Assert.Equal(copy, Assert.IsType<BitmapDrawable>(View<ScrollView>(Resource.Id.verseSampleScrollView).Background).Source);
+
+            File.Delete(copy);
+            phone.Run("back");
+            var screen = phone.Run("tap Configurações");
+            Assert.Equal("settings", Page);
+            Assert.Contains(" - " + myClass.myClass.image11Error + "\n", screen);
+            Assert.Equal("Color", Stored("settingsImageValue"));
         }
 
         [Fact]
