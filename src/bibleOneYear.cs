@@ -32,7 +32,7 @@ namespace content {
         int verseFontSize, buttonFontSize;
         int buttonMarginBottom, verseMarginBottom;
         int appBarOpacity, backgroundOpacity;
-        protected override void OnCreate(Bundle bundle)
+        protected override async void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
             SetContentView (Resource.Layout.schedule);
@@ -129,10 +129,10 @@ namespace content {
             booksStackPanel      = FindViewById<TableLayout>(Resource.Id.booksStackPanel);
             bibleContentStackPanel = FindViewById<TableLayout>(Resource.Id.bibleContentStackPanel);
             
-            loadXmlData();
+            await loadXmlData();
             createDayCategorys();
         }
-        void loadXmlData(){
+        async System.Threading.Tasks.Task loadXmlData(){
             if(activeConnection != null){
                 if(activeConnection.IsConnected == true){
                     try{
@@ -142,7 +142,7 @@ namespace content {
                         XmlDocument xmlDoc = new XmlDocument();
                         xmlDoc.XmlResolver = null;
                         int random = randomizer.Next(1,1000);
-                        xmlDoc.Load("http://www.bibleschedule.example/content/bibleoneyear/" + myClass.myClass.scheduleXmlFile + "?Random=" + random);
+                        await System.Threading.Tasks.Task.Run(() => xmlDoc.Load("http://www.bibleschedule.example/content/bibleoneyear/" + myClass.myClass.scheduleXmlFile + "?Random=" + random));
 
                         foreach (XmlNode day  in xmlDoc.SelectNodes(".//bible/" + App.getEnglishMonthText(DateTime.Now.Month) + "/day") ){
                             currentMonthContents[dayCounter] = counter - 1;

@@ -1,6 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using Android.App;
 using Android.Widget;
@@ -42,6 +47,38 @@ namespace content.Tests
             phone.Run("tap Bíblia em 1 Ano");
             phone.Run("back");
             Assert.Equal("verseSelector", Page);
+        }
+
+        [Fact]
+        public async Task OnAStalledNetwork_ThePageAnswersWhileThePlanLoads_AndAFailedLoadShowsTheError()
+        {
+            var phone = FirstRun();
+            var stalled = new TcpListener(IPAddress.Loopback, 0);
+            stalled.Start();
+            var proxy = HttpClient.DefaultProxy;
+            HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)stalled.LocalEndpoint).Port);
+            try
+            {
+                var tapped = Task.Run(() => phone.Run("tap Bíblia em 1 Ano"));
+                using (var request = stalled.AcceptTcpClient())
+                {
+                    var answered = new TaskCompletionSource<string>();
+                    Host.Post(() => answered.SetResult(Page));
+                    var unblocked = await Task.WhenAny(answered.Task, Task.Delay(TimeSpan.FromSeconds(5))) == answered.Task;
+                    var reader = new StreamReader(request.GetStream());
+                    while (reader.ReadLine() != "") { }
+                    request.GetStream().Write(Encoding.ASCII.GetBytes("HTTP/1.1 503 Service Unavailable\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"));
+                    Assert.True(unblocked, "the main loop is blocked by the download");
+                    Assert.Equal("bibleOneYear", await answered.Task);
+                }
+                Assert.Contains("-- dialog --\n  TextView: " + myClass.myClass.scheduleReadBibleError, await tapped);
+                Assert.Single(View<TableLayout>(Resource.Id.booksStackPanel).Children);
+            }
+            finally
+            {
+                HttpClient.DefaultProxy = proxy;
+                stalled.Stop();
+            }
         }
 
         [Fact]
