@@ -87,6 +87,7 @@ namespace content {
                 try{
                     System.IO.Stream dougMike                 = Assets.Open("settingsimages/"+App.save.GetString("settingsBackgroundImage","")+".jpg");
                     Android.Graphics.Drawables.Drawable treis = Android.Graphics.Drawables.Drawable.CreateFromStream(dougMike, null);
+                    dougMike.Dispose();
                      mainLayout.Background = treis;
                 }
                 catch(Exception error){
@@ -177,7 +178,7 @@ namespace content {
         //----------------------------------------------------------------
         void createBook(int book,int chapter, int verseFrom, int verseTo){
             bool finish = false;
-            using (XmlReader reader = XmlReader.Create(Assets.Open(myClass.myClass.bibleXmlLink)))
+            using (XmlReader reader = XmlReader.Create(Assets.Open(myClass.myClass.bibleXmlLink), new XmlReaderSettings { CloseInput = true }))
             {
                 while (reader.ReadToFollowing("book") && finish == false)
                 {
