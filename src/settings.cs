@@ -717,9 +717,13 @@ namespace content
         private void AudioSpeedSlider_ProgressChanged(object sender, SeekBar.ProgressChangedEventArgs e)
         {
             // The reverse of setInitialValues, which sets progress to floor(rate × 5). For
-            // example, a rate of 1.5 gives a progress of 7, which is stored as 1.4.
-            var prog = e.Progress / 5.0;
-            App.save.Edit().PutString("audioSpeedRate", prog.ToString()).Commit();
+            // example, a rate of 1.5 gives a progress of 7. Only changes made by the user are
+            // saved, so opening the page keeps the saved rate.
+            if (e.FromUser)
+            {
+                var prog = e.Progress / 5.0;
+                App.save.Edit().PutString("audioSpeedRate", prog.ToString()).Commit();
+            }
         }
 
         private void ReloadNextChapterAudioSave_Click(object sender, EventArgs e)
@@ -1087,6 +1091,7 @@ namespace content
             {
                 App.save.Edit().PutString("settingsAppBar", text.Tag + "").Commit();
                 toolbarBottom.SetBackgroundColor(Color.ParseColor(text.Tag + ""));
+                toolbarBottom.Background.Alpha = settingsApplicationBarOpacitySlider.Progress;
             }
 
             // The dialog closes after any pick. colorPickerButtonPressed keeps its value until
@@ -1165,7 +1170,7 @@ namespace content
             settingsNumberButtonMarginSlider.Progress = App.save.GetInt("settingsButtonMarginBottom", 0) + 100;
             settingsVerseButtonMarginSlider.Progress = App.save.GetInt("settingsVerseMarginBottom", 0);
             // The slider position is the length of the saved string of spaces.
-            settingsTextButtonSpaceSlider.Progress = App.save.GetString("settingsSpaceLenght", "0").Length;
+            settingsTextButtonSpaceSlider.Progress = App.save.GetString("settingsSpaceLenght", "").Length;
             settingsApplicationBarOpacitySlider.Progress = App.save.GetInt("settingsApplicationBarOpacity", 255);
             settingsOpacitySlider.Progress = App.save.GetInt("settingsBackgroundImageOpacity", 255);
             var temp = Convert.ToDouble(App.save.GetString("audioSpeedRate", "1"));

@@ -154,6 +154,11 @@ namespace content.Tests
             phone.Run("back");
             phone.Run("tap Configurações");
             Assert.Equal(7, View<SeekBar>(Resource.Id.audioSpeedSlider).Progress);
+
+            Store("audioSpeedRate", "1.5");
+            phone.Run("back");
+            phone.Run("tap Configurações");
+            Assert.Equal("1.5", Stored("audioSpeedRate"));
         }
     }
 }
