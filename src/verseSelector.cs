@@ -109,7 +109,9 @@ namespace content {
                     mainLayout.Background = Android.Graphics.Drawables.Drawable.CreateFromPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),"11.jpg"));
                 }
                 else if(imageValue == "Our"){
-                    mainLayout.Background = Android.Graphics.Drawables.Drawable.CreateFromStream(Assets.Open("settingsimages/"+App.save.GetString("settingsBackgroundImage","")+".jpg"), null);
+                    using (System.IO.Stream image = Assets.Open("settingsimages/"+App.save.GetString("settingsBackgroundImage","")+".jpg")){
+                        mainLayout.Background = Android.Graphics.Drawables.Drawable.CreateFromStream(image, null);
+                    }
                 }
                 else{
                     mainLayout.SetBackgroundColor(backgroundColor);
