@@ -60,7 +60,7 @@ namespace content.Tests
             try
             {
                 var tapped = Task.Run(() => phone.Run("tap Bíblia em 1 Ano"));
-                using (var request = stalled.AcceptTcpClient())
+                using (var request = await stalled.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(10)))
                 {
                     var answered = new TaskCompletionSource<string>();
                     Host.Post(() => answered.SetResult(Page));
