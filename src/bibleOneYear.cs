@@ -50,8 +50,8 @@ namespace content {
             connectivityManager = (Android.Net.ConnectivityManager) this.GetSystemService ("connectivity");
             activeConnection = connectivityManager.ActiveNetworkInfo;
 
-            buttonFontSize = Convert.ToInt32(App.save.GetInt("settingsButtonFont",10));
-            verseFontSize = Convert.ToInt32(App.save.GetInt("settingsVerseFont",10));
+            buttonFontSize = App.save.GetInt("settingsButtonFont",10);
+            verseFontSize = App.save.GetInt("settingsVerseFont",10);
 
             buttonFontWeight = App.fontWeightPosition(App.save.GetString("settingsVerseNumberFontWeight","Normal"));
             verseFontWeight = App.fontWeightPosition(App.save.GetString("settingsVerseTextFontWeight","Normal"));
@@ -85,10 +85,10 @@ namespace content {
             }
             else if(App.save.GetString("settingsImageValue","") == "Our"){
                 try{
-                    System.IO.Stream dougMike                 = Assets.Open("settingsimages/"+App.save.GetString("settingsBackgroundImage","")+".jpg");
-                    Android.Graphics.Drawables.Drawable treis = Android.Graphics.Drawables.Drawable.CreateFromStream(dougMike, null);
-                    dougMike.Dispose();
-                     mainLayout.Background = treis;
+                    System.IO.Stream imageStream              = Assets.Open("settingsimages/"+App.save.GetString("settingsBackgroundImage","")+".jpg");
+                    Android.Graphics.Drawables.Drawable image = Android.Graphics.Drawables.Drawable.CreateFromStream(imageStream, null);
+                    imageStream.Dispose();
+                     mainLayout.Background = image;
                 }
                 catch(Exception error){
                     App.save.Edit().PutString("settingsImageValue","Color").Commit();
@@ -149,10 +149,10 @@ namespace content {
                             currentMonthContents[dayCounter] = counter - 1;
                             
                             foreach (XmlNode verse in day) {
-                                monthBook[  counter - 1] = Convert.ToInt32(verse.Attributes.Item(0).Value.ToString());
-                                monthChapter[ counter - 1] = Convert.ToInt32(verse.Attributes.Item(1).Value.ToString());
-                                monthVerseFrom[ counter - 1] = Convert.ToInt32(verse.Attributes.Item(2).Value.ToString());
-                                monthVerseTo[ counter - 1] = Convert.ToInt32(verse.Attributes.Item(3).Value.ToString());
+                                monthBook[  counter - 1] = Convert.ToInt32(verse.Attributes.Item(0).Value);
+                                monthChapter[ counter - 1] = Convert.ToInt32(verse.Attributes.Item(1).Value);
+                                monthVerseFrom[ counter - 1] = Convert.ToInt32(verse.Attributes.Item(2).Value);
+                                monthVerseTo[ counter - 1] = Convert.ToInt32(verse.Attributes.Item(3).Value);
 
                                 counter            = counter +1;
                                 dayContentCounter  = dayContentCounter + 1;
@@ -256,24 +256,24 @@ namespace content {
             titleTextLine.SetWidth(App.screenWidth - 40);
             titleTextLine.SetPadding(0, 0, 0, 0);
             titleTextLine.SetHeight(2);
-            TableRow titleTextLine2    = new TableRow(this);
-            titleTextLine2.AddView(titleTextLine);
-            booksStackPanel.AddView(titleTextLine2);
+            TableRow titleTextLineTableRow = new TableRow(this);
+            titleTextLineTableRow.AddView(titleTextLine);
+            booksStackPanel.AddView(titleTextLineTableRow);
         }
         void bookButton_Click(object sender, EventArgs e){
-            Button fooButton = (Button) sender;
+            Button bookButton = (Button) sender;
             bibleContentStackPanel.RemoveAllViews();
             
             int index = currentMonthContents[DateTime.Now.Day]-1;
 
-            String fromVerse = monthVerseFrom[index + Convert.ToInt32(fooButton.Tag.ToString())].ToString();
-			String toVerse = monthVerseTo[index + Convert.ToInt32(fooButton.Tag.ToString())].ToString();
-			String chapter = monthChapter[index + Convert.ToInt32(fooButton.Tag.ToString())].ToString();
+            String fromVerse = monthVerseFrom[index + Convert.ToInt32(bookButton.Tag.ToString())].ToString();
+			String toVerse = monthVerseTo[index + Convert.ToInt32(bookButton.Tag.ToString())].ToString();
+			String chapter = monthChapter[index + Convert.ToInt32(bookButton.Tag.ToString())].ToString();
             
             Button chapterTextMain         = new Button(this);
             chapterTextMain.Click         += new EventHandler(ChapterTitle_Click);
-            chapterTextMain.Text           = App.getBookName(monthBook[index + Convert.ToInt32(fooButton.Tag.ToString())]) + " " + chapter +":"+fromVerse +"-"+toVerse;
-            chapterTextMain.Tag            = fooButton.Tag.ToString();
+            chapterTextMain.Text           = App.getBookName(monthBook[index + Convert.ToInt32(bookButton.Tag.ToString())]) + " " + chapter +":"+fromVerse +"-"+toVerse;
+            chapterTextMain.Tag            = bookButton.Tag.ToString();
             chapterTextMain.SetTextSize (Android.Util.ComplexUnitType.Sp,buttonFontSize);
             chapterTextMain.SetTypeface(Android.Graphics.Typeface.CreateFromAsset(Assets, buttonFontFamily),buttonFontWeight);
             chapterTextMain.Gravity        = Android.Views.GravityFlags.Left;
@@ -298,7 +298,7 @@ namespace content {
             bibleContentStackPanel.AddView(bookButtonTableRow);
             bibleContentStackPanel.AddView(bookLineTableRow);
 
-            createBook(monthBook[index + Convert.ToInt32(fooButton.Tag.ToString())],monthChapter[index + Convert.ToInt32(fooButton.Tag.ToString())],monthVerseFrom[index + Convert.ToInt32(fooButton.Tag.ToString())],monthVerseTo[index + Convert.ToInt32(fooButton.Tag.ToString())]);
+            createBook(monthBook[index + Convert.ToInt32(bookButton.Tag.ToString())],monthChapter[index + Convert.ToInt32(bookButton.Tag.ToString())],monthVerseFrom[index + Convert.ToInt32(bookButton.Tag.ToString())],monthVerseTo[index + Convert.ToInt32(bookButton.Tag.ToString())]);
 
             TableRow.LayoutParams globalLayoutParams    = new TableRow.LayoutParams(App.screenWidth - 40, ViewGroup.LayoutParams.WrapContent);           
             globalLayoutParams.Width                    = App.screenWidth - 40;
@@ -349,9 +349,9 @@ namespace content {
 
         }
         public override void OnBackPressed(){
-            Intent settingsPage        = new Intent (ApplicationContext, typeof (verseSelector));
-            settingsPage.AddFlags (ActivityFlags.ReorderToFront);
-            StartActivity(settingsPage);
+            Intent verseSelectorPage   = new Intent (ApplicationContext, typeof (verseSelector));
+            verseSelectorPage.AddFlags (ActivityFlags.ReorderToFront);
+            StartActivity(verseSelectorPage);
         }
 
 
