@@ -186,8 +186,7 @@ namespace content
         {
             androidSDKVersion = Build.VERSION.Sdk;
 			screenWidth = this.Resources.DisplayMetrics.WidthPixels;
-            Resources resources = this.Resources;
-            screenHeight = resources.DisplayMetrics.HeightPixels;
+            screenHeight = this.Resources.DisplayMetrics.HeightPixels;
 
             // wasAppLoadedBefore is static, so this block runs once per process; it is set to true
             // only after the handlers are registered, and an exception before that leaves it
@@ -278,8 +277,8 @@ namespace content
                 wasAppLoadedBefore = true;
                 // Width in pixels divided by density gives the width in dp; 1080 px at density 3.0
                 // is 360 dp, a phone, while anything over 500 dp counts as a tablet.
-                int display = Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels;
-                int dipWidth = (int)(display / Android.App.Application.Context.Resources.DisplayMetrics.Density);
+                int displayWidth = Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels;
+                int dipWidth = (int)(displayWidth / Android.App.Application.Context.Resources.DisplayMetrics.Density);
 
                 if (dipWidth > 500)
                 {
@@ -484,8 +483,8 @@ namespace content
                 sp.Edit().PutInt("settingsButtonMarginBottom", -20).Commit();
             }
 
-			int display = Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels;
-            int dipWidth = (int)(display / Android.App.Application.Context.Resources.DisplayMetrics.Density);
+			int displayWidth = Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels;
+            int dipWidth = (int)(displayWidth / Android.App.Application.Context.Resources.DisplayMetrics.Density);
             // On screens wider than 500 dp this replaces the value chosen by API level above, so
             // tablets always get 0.
             if (dipWidth > 500)
@@ -515,12 +514,12 @@ namespace content
             ISharedPreferences sp = PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
             // The key comes from setAppsFirstLoadNumber, so first-run work repeats whenever that
             // key changes, even for a returning user.
-            string estimateApp = content.myClass.myClass.setAppsFirstLoadNumber();
+            string firstLoadKey = content.myClass.myClass.setAppsFirstLoadNumber();
             // An empty or missing value means this key has never been stored; it is written first
             // so the block runs only once per key.
-            if (sp.GetString(estimateApp, "") == "")
+            if (sp.GetString(firstLoadKey, "") == "")
             {
-                sp.Edit().PutString(estimateApp, "Has Been Saved").Commit();
+                sp.Edit().PutString(firstLoadKey, "Has Been Saved").Commit();
                 sp.Edit().PutString("clickHereImageShown", "No").Commit();
                 sp.Edit().PutString("noInternetConnection", "Show").Commit();
                 sp.Edit().PutString("volume", "1").Commit();
@@ -1713,84 +1712,84 @@ namespace content
 
         //-------------------------
 
-        public static string getEnglishBibleName(int sentInteger)
+        public static string getEnglishBibleName(int bookOrder)
         {
-            string functionToReturn = "";
+            string bookNameToReturn = "";
 
-            if (sentInteger == 1) { functionToReturn = genesisEnglishText; }
-            else if (sentInteger == 2) { functionToReturn = exodusEnglishText; }
-            else if (sentInteger == 3) { functionToReturn = leviticusEnglishText; }
-            else if (sentInteger == 4) { functionToReturn = numbersEnglishText; }
-            else if (sentInteger == 5) { functionToReturn = deuteronomyEnglishText; }
-            else if (sentInteger == 6) { functionToReturn = joshuaEnglishText; }
-            else if (sentInteger == 7) { functionToReturn = judgesEnglishText; }
-            else if (sentInteger == 8) { functionToReturn = ruthEnglishText; }
-            else if (sentInteger == 9) { functionToReturn = samuel1EnglishText; }
-            else if (sentInteger == 10) { functionToReturn = samuel2EnglishText; }
+            if (bookOrder == 1) { bookNameToReturn = genesisEnglishText; }
+            else if (bookOrder == 2) { bookNameToReturn = exodusEnglishText; }
+            else if (bookOrder == 3) { bookNameToReturn = leviticusEnglishText; }
+            else if (bookOrder == 4) { bookNameToReturn = numbersEnglishText; }
+            else if (bookOrder == 5) { bookNameToReturn = deuteronomyEnglishText; }
+            else if (bookOrder == 6) { bookNameToReturn = joshuaEnglishText; }
+            else if (bookOrder == 7) { bookNameToReturn = judgesEnglishText; }
+            else if (bookOrder == 8) { bookNameToReturn = ruthEnglishText; }
+            else if (bookOrder == 9) { bookNameToReturn = samuel1EnglishText; }
+            else if (bookOrder == 10) { bookNameToReturn = samuel2EnglishText; }
 
-            else if (sentInteger == 11) { functionToReturn = kings1EnglishText; }
-            else if (sentInteger == 12) { functionToReturn = kings2EnglishText; }
-            else if (sentInteger == 13) { functionToReturn = chronicles1EnglishText; }
-            else if (sentInteger == 14) { functionToReturn = chronicles2EnglishText; }
-            else if (sentInteger == 15) { functionToReturn = ezraEnglishText; }
-            else if (sentInteger == 16) { functionToReturn = nehemiahEnglishText; }
-            else if (sentInteger == 17) { functionToReturn = estherEnglishText; }
-            else if (sentInteger == 18) { functionToReturn = jobEnglishText; }
-            else if (sentInteger == 19) { functionToReturn = psalmsEnglishText; }
-            else if (sentInteger == 20) { functionToReturn = proverbsEnglishText; }
+            else if (bookOrder == 11) { bookNameToReturn = kings1EnglishText; }
+            else if (bookOrder == 12) { bookNameToReturn = kings2EnglishText; }
+            else if (bookOrder == 13) { bookNameToReturn = chronicles1EnglishText; }
+            else if (bookOrder == 14) { bookNameToReturn = chronicles2EnglishText; }
+            else if (bookOrder == 15) { bookNameToReturn = ezraEnglishText; }
+            else if (bookOrder == 16) { bookNameToReturn = nehemiahEnglishText; }
+            else if (bookOrder == 17) { bookNameToReturn = estherEnglishText; }
+            else if (bookOrder == 18) { bookNameToReturn = jobEnglishText; }
+            else if (bookOrder == 19) { bookNameToReturn = psalmsEnglishText; }
+            else if (bookOrder == 20) { bookNameToReturn = proverbsEnglishText; }
 
-            else if (sentInteger == 21) { functionToReturn = ecclesiastesEnglishText; }
-            else if (sentInteger == 22) { functionToReturn = songOfSolomonEnglishText; }
-            else if (sentInteger == 23) { functionToReturn = isaiahEnglishText; }
-            else if (sentInteger == 24) { functionToReturn = jeremiahEnglishText; }
-            else if (sentInteger == 25) { functionToReturn = lamentationsEnglishText; }
-            else if (sentInteger == 26) { functionToReturn = ezekielEnglishText; }
-            else if (sentInteger == 27) { functionToReturn = danielEnglishText; }
-            else if (sentInteger == 28) { functionToReturn = hoseaEnglishText; }
-            else if (sentInteger == 29) { functionToReturn = joelEnglishText; }
-            else if (sentInteger == 30) { functionToReturn = amosEnglishText; }
+            else if (bookOrder == 21) { bookNameToReturn = ecclesiastesEnglishText; }
+            else if (bookOrder == 22) { bookNameToReturn = songOfSolomonEnglishText; }
+            else if (bookOrder == 23) { bookNameToReturn = isaiahEnglishText; }
+            else if (bookOrder == 24) { bookNameToReturn = jeremiahEnglishText; }
+            else if (bookOrder == 25) { bookNameToReturn = lamentationsEnglishText; }
+            else if (bookOrder == 26) { bookNameToReturn = ezekielEnglishText; }
+            else if (bookOrder == 27) { bookNameToReturn = danielEnglishText; }
+            else if (bookOrder == 28) { bookNameToReturn = hoseaEnglishText; }
+            else if (bookOrder == 29) { bookNameToReturn = joelEnglishText; }
+            else if (bookOrder == 30) { bookNameToReturn = amosEnglishText; }
 
-            else if (sentInteger == 31) { functionToReturn = obadiahEnglishText; }
-            else if (sentInteger == 32) { functionToReturn = jonahEnglishText; }
-            else if (sentInteger == 33) { functionToReturn = micahEnglishText; }
-            else if (sentInteger == 34) { functionToReturn = nahumEnglishText; }
-            else if (sentInteger == 35) { functionToReturn = habakkukEnglishText; }
-            else if (sentInteger == 36) { functionToReturn = zephaniahEnglishText; }
-            else if (sentInteger == 37) { functionToReturn = haggaiEnglishText; }
-            else if (sentInteger == 38) { functionToReturn = zechariahEnglishText; }
-            else if (sentInteger == 39) { functionToReturn = malachiEnglishText; }
-            else if (sentInteger == 40) { functionToReturn = matthewEnglishText; }
+            else if (bookOrder == 31) { bookNameToReturn = obadiahEnglishText; }
+            else if (bookOrder == 32) { bookNameToReturn = jonahEnglishText; }
+            else if (bookOrder == 33) { bookNameToReturn = micahEnglishText; }
+            else if (bookOrder == 34) { bookNameToReturn = nahumEnglishText; }
+            else if (bookOrder == 35) { bookNameToReturn = habakkukEnglishText; }
+            else if (bookOrder == 36) { bookNameToReturn = zephaniahEnglishText; }
+            else if (bookOrder == 37) { bookNameToReturn = haggaiEnglishText; }
+            else if (bookOrder == 38) { bookNameToReturn = zechariahEnglishText; }
+            else if (bookOrder == 39) { bookNameToReturn = malachiEnglishText; }
+            else if (bookOrder == 40) { bookNameToReturn = matthewEnglishText; }
 
-            else if (sentInteger == 41) { functionToReturn = markEnglishText; }
-            else if (sentInteger == 42) { functionToReturn = lukeEnglishText; }
-            else if (sentInteger == 43) { functionToReturn = johnEnglishText; }
-            else if (sentInteger == 44) { functionToReturn = actsEnglishText; }
-            else if (sentInteger == 45) { functionToReturn = romansEnglishText; }
-            else if (sentInteger == 46) { functionToReturn = corinthians1EnglishText; }
-            else if (sentInteger == 47) { functionToReturn = corinthians2EnglishText; }
-            else if (sentInteger == 48) { functionToReturn = galatiansEnglishText; }
-            else if (sentInteger == 49) { functionToReturn = ephesiansEnglishText; }
-            else if (sentInteger == 50) { functionToReturn = philippiansEnglishText; }
+            else if (bookOrder == 41) { bookNameToReturn = markEnglishText; }
+            else if (bookOrder == 42) { bookNameToReturn = lukeEnglishText; }
+            else if (bookOrder == 43) { bookNameToReturn = johnEnglishText; }
+            else if (bookOrder == 44) { bookNameToReturn = actsEnglishText; }
+            else if (bookOrder == 45) { bookNameToReturn = romansEnglishText; }
+            else if (bookOrder == 46) { bookNameToReturn = corinthians1EnglishText; }
+            else if (bookOrder == 47) { bookNameToReturn = corinthians2EnglishText; }
+            else if (bookOrder == 48) { bookNameToReturn = galatiansEnglishText; }
+            else if (bookOrder == 49) { bookNameToReturn = ephesiansEnglishText; }
+            else if (bookOrder == 50) { bookNameToReturn = philippiansEnglishText; }
 
-            else if (sentInteger == 51) { functionToReturn = colossiansEnglishText; }
-            else if (sentInteger == 52) { functionToReturn = thessalonians1EnglishText; }
-            else if (sentInteger == 53) { functionToReturn = thessalonians2EnglishText; }
-            else if (sentInteger == 54) { functionToReturn = timothy1EnglishText; }
-            else if (sentInteger == 55) { functionToReturn = timothy2EnglishText; }
-            else if (sentInteger == 56) { functionToReturn = titusEnglishText; }
-            else if (sentInteger == 57) { functionToReturn = philemonEnglishText; }
-            else if (sentInteger == 58) { functionToReturn = hebrewsEnglishText; }
-            else if (sentInteger == 59) { functionToReturn = jamesEnglishText; }
-            else if (sentInteger == 60) { functionToReturn = peter1EnglishText; }
+            else if (bookOrder == 51) { bookNameToReturn = colossiansEnglishText; }
+            else if (bookOrder == 52) { bookNameToReturn = thessalonians1EnglishText; }
+            else if (bookOrder == 53) { bookNameToReturn = thessalonians2EnglishText; }
+            else if (bookOrder == 54) { bookNameToReturn = timothy1EnglishText; }
+            else if (bookOrder == 55) { bookNameToReturn = timothy2EnglishText; }
+            else if (bookOrder == 56) { bookNameToReturn = titusEnglishText; }
+            else if (bookOrder == 57) { bookNameToReturn = philemonEnglishText; }
+            else if (bookOrder == 58) { bookNameToReturn = hebrewsEnglishText; }
+            else if (bookOrder == 59) { bookNameToReturn = jamesEnglishText; }
+            else if (bookOrder == 60) { bookNameToReturn = peter1EnglishText; }
 
-            else if (sentInteger == 61) { functionToReturn = peter2EnglishText; }
-            else if (sentInteger == 62) { functionToReturn = john1EnglishText; }
-            else if (sentInteger == 63) { functionToReturn = john2EnglishText; }
-            else if (sentInteger == 64) { functionToReturn = john3EnglishText; }
-            else if (sentInteger == 65) { functionToReturn = judeEnglishText; }
-            else if (sentInteger == 66) { functionToReturn = revelationEnglishText; }
+            else if (bookOrder == 61) { bookNameToReturn = peter2EnglishText; }
+            else if (bookOrder == 62) { bookNameToReturn = john1EnglishText; }
+            else if (bookOrder == 63) { bookNameToReturn = john2EnglishText; }
+            else if (bookOrder == 64) { bookNameToReturn = john3EnglishText; }
+            else if (bookOrder == 65) { bookNameToReturn = judeEnglishText; }
+            else if (bookOrder == 66) { bookNameToReturn = revelationEnglishText; }
 
-            return functionToReturn;
+            return bookNameToReturn;
         }
 
         //------------------------- '''''''''''''hard coded for English'''''''''''''
@@ -1870,85 +1869,85 @@ namespace content
 
         //-------------------------
 
-        public static Android.Graphics.TypefaceStyle fontWeightPosition(string i)
+        public static Android.Graphics.TypefaceStyle fontWeightPosition(string weightName)
         {
             // Unknown text, including null, falls to the final branch and gives Italic, not
             // Normal.
-            Android.Graphics.TypefaceStyle justReturn = Android.Graphics.TypefaceStyle.Normal;
+            Android.Graphics.TypefaceStyle style = Android.Graphics.TypefaceStyle.Normal;
 
-            if (i == "Normal")
+            if (weightName == "Normal")
             {
-                justReturn = Android.Graphics.TypefaceStyle.Normal;
+                style = Android.Graphics.TypefaceStyle.Normal;
             }
-            else if (i == "Bold")
+            else if (weightName == "Bold")
             {
-                justReturn = Android.Graphics.TypefaceStyle.Bold;
+                style = Android.Graphics.TypefaceStyle.Bold;
             }
-            else if (i == "BoldItalic")
+            else if (weightName == "BoldItalic")
             {
-                justReturn = Android.Graphics.TypefaceStyle.BoldItalic;
+                style = Android.Graphics.TypefaceStyle.BoldItalic;
             }
             else
             {
-                justReturn = Android.Graphics.TypefaceStyle.Italic;
+                style = Android.Graphics.TypefaceStyle.Italic;
             }
-            return justReturn;
+            return style;
         }
 
         //-------------------------
 
         public static string getEnglishMonthText(int toConvertMonth)
         {
-            string monthPosition = "";
+            string monthText = "";
             if (toConvertMonth == 1)
             {
-                monthPosition = "January";
+                monthText = "January";
             }
             else if (toConvertMonth == 2)
             {
-                monthPosition = "February";
+                monthText = "February";
             }
             else if (toConvertMonth == 3)
             {
-                monthPosition = "March";
+                monthText = "March";
             }
             else if (toConvertMonth == 4)
             {
-                monthPosition = "April";
+                monthText = "April";
             }
             else if (toConvertMonth == 5)
             {
-                monthPosition = "May";
+                monthText = "May";
             }
             else if (toConvertMonth == 6)
             {
-                monthPosition = "June";
+                monthText = "June";
             }
             else if (toConvertMonth == 7)
             {
-                monthPosition = "July";
+                monthText = "July";
             }
             else if (toConvertMonth == 8)
             {
-                monthPosition = "August";
+                monthText = "August";
             }
             else if (toConvertMonth == 9)
             {
-                monthPosition = "September";
+                monthText = "September";
             }
             else if (toConvertMonth == 10)
             {
-                monthPosition = "October";
+                monthText = "October";
             }
             else if (toConvertMonth == 11)
             {
-                monthPosition = "November";
+                monthText = "November";
             }
             else if (toConvertMonth == 12)
             {
-                monthPosition = "December";
+                monthText = "December";
             }
-            return monthPosition;
+            return monthText;
         }
     }
 }
