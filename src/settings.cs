@@ -160,7 +160,7 @@ namespace content
             backgroundColor = Color.ParseColor(App.save.GetString("settingsBackground", "#FFFFFFFF"));
 
             // Half the screen width. The two-column button grid is sized from this value.
-            var multiplyThis = App.screenWidth / (2);
+            var halfScreenWidth = App.screenWidth / 2;
 
             mainLayout = FindViewById<RelativeLayout>(Resource.Id.mainLayout);
             mainLayout.SetBackgroundColor(Color.Black);
@@ -404,9 +404,8 @@ namespace content
 
             // Width of one column in the two-column grid. On a 1080 px wide screen this is 1080 /
             // 2 - 20 = 520.
-            var originalWidth = multiplyThis - 20;
+            var originalWidth = halfScreenWidth - 20;
             var originalHeight = 155;
-            // Set
             var tableRow322 = FindViewById<TableRow>(Resource.Id.tableRow322);
             var tableRow332 = FindViewById<TableRow>(Resource.Id.tableRow332);
             var tableRow3 = FindViewById<TableRow>(Resource.Id.tableRow3);
@@ -444,9 +443,9 @@ namespace content
             // A left margin of one column plus 20, and a top margin of minus one row height, lift
             // this row next to the row before it. Together they look like two buttons side by
             // side. The same trick is used for the other right-hand cells.
-            var lp = new TableRow.LayoutParams(originalWidth, originalHeight);
-            lp.SetMargins(originalWidth + 20, -originalHeight, 0, 0);
-            tableRow332.LayoutParameters = lp;
+            var lp332 = new TableRow.LayoutParams(originalWidth, originalHeight);
+            lp332.SetMargins(originalWidth + 20, -originalHeight, 0, 0);
+            tableRow332.LayoutParameters = lp332;
 
             var backgroundColorButton = FindViewById<Button>(Resource.Id.backgroundColorButton);
             backgroundColorButton.LayoutParameters.Height = originalHeight;
@@ -482,9 +481,9 @@ namespace content
             yourImageButton.SetTextColor(Color.White);
             yourImageButton.Text = myClass.myClass.settingsYourImage;
             yourImageButton.Click += YourImageButton_Click;
-            var lp3322 = new TableRow.LayoutParams(originalWidth, originalHeight);
-            lp3322.SetMargins(originalWidth + 20, -originalHeight, 0, 0);
-            tableRow3333.LayoutParameters = lp3322;
+            var lp3333 = new TableRow.LayoutParams(originalWidth, originalHeight);
+            lp3333.SetMargins(originalWidth + 20, -originalHeight, 0, 0);
+            tableRow3333.LayoutParameters = lp3333;
 
             var fontFamilyPickerNumber = FindViewById<Spinner>(Resource.Id.fontFamilyPickerNumber);
             // The handler is attached in a posted callback, which runs after the spinner's own
@@ -494,19 +493,18 @@ namespace content
             // This display order has to match the indexes in fontFamilyPosition and
             // fontFamilyReturnInt. The display names contain spaces, but the stored names and font
             // file names do not.
-            var adapter = new List<string>();
-            adapter.Add("Constantia");
-            adapter.Add("Courier New");
-            adapter.Add("Comic Sans MS");
-            adapter.Add("Segoe UI Light");
-            adapter.Add("Calibri");
-            adapter.Add("Cambria");
-            adapter.Add("Trebuchet MS");
-            adapter.Add("Lucida Sans Unicode");
-            adapter.Add("Century Gothic");
-            adapter.Add("Franklin Gothic");
-            var adapter2 = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, adapter);
-            fontFamilyPickerNumber.Adapter = adapter2;
+            var fontFamilyNames = new List<string>();
+            fontFamilyNames.Add("Constantia");
+            fontFamilyNames.Add("Courier New");
+            fontFamilyNames.Add("Comic Sans MS");
+            fontFamilyNames.Add("Segoe UI Light");
+            fontFamilyNames.Add("Calibri");
+            fontFamilyNames.Add("Cambria");
+            fontFamilyNames.Add("Trebuchet MS");
+            fontFamilyNames.Add("Lucida Sans Unicode");
+            fontFamilyNames.Add("Century Gothic");
+            fontFamilyNames.Add("Franklin Gothic");
+            fontFamilyPickerNumber.Adapter = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, fontFamilyNames);
             fontFamilyPickerNumber.SetBackgroundColor(Color.DarkGray);
             // An unknown or missing family name maps to index 9. The default "SegoeUiLight" maps
             // to 3.
@@ -519,19 +517,18 @@ namespace content
             tableRow3332.LayoutParameters.Height = originalHeight;
             var fontFamilyPickerVerse = FindViewById<Spinner>(Resource.Id.fontFamilyPickerVerse);
             fontFamilyPickerVerse.Post(() => { fontFamilyPickerVerse.ItemSelected += fontFamilyPickerVerse_ItemSelected; });
-            adapter = new List<string>();
-            adapter.Add("Constantia");
-            adapter.Add("Courier New");
-            adapter.Add("Comic Sans MS");
-            adapter.Add("Segoe UI Light");
-            adapter.Add("Calibri");
-            adapter.Add("Cambria");
-            adapter.Add("Trebuchet MS");
-            adapter.Add("Lucida Sans Unicode");
-            adapter.Add("Century Gothic");
-            adapter.Add("Franklin Gothic");
-            var adapter21 = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, adapter);
-            fontFamilyPickerVerse.Adapter = adapter21;
+            fontFamilyNames = new List<string>();
+            fontFamilyNames.Add("Constantia");
+            fontFamilyNames.Add("Courier New");
+            fontFamilyNames.Add("Comic Sans MS");
+            fontFamilyNames.Add("Segoe UI Light");
+            fontFamilyNames.Add("Calibri");
+            fontFamilyNames.Add("Cambria");
+            fontFamilyNames.Add("Trebuchet MS");
+            fontFamilyNames.Add("Lucida Sans Unicode");
+            fontFamilyNames.Add("Century Gothic");
+            fontFamilyNames.Add("Franklin Gothic");
+            fontFamilyPickerVerse.Adapter = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, fontFamilyNames);
             fontFamilyPickerVerse.SetBackgroundColor(Color.DarkGray);
             fontFamilyPickerVerse.SetSelection(
                 fontFamilyReturnInt(App.save.GetString("settingsVerseTextFontFamily", "SegoeUiLight")));
@@ -548,40 +545,38 @@ namespace content
             fontWeightPickerNumber.Post(() => { fontWeightPickerNumber.ItemSelected += fontWeightPickerNumber_ItemSelected; });
             // These four entries are in the index order used by fontWeightPosition(int): Normal,
             // Bold, BoldItalic, Italic.
-            var adapterAgain = new List<string>();
-            adapterAgain.Add(myClass.myClass.fontWeightNormalText);
-            adapterAgain.Add(myClass.myClass.fontWeightBoldText);
-            adapterAgain.Add(myClass.myClass.fontWeightBoldItalicText);
-            adapterAgain.Add(myClass.myClass.fontWeightItalicText);
-            var adapterAgain2 = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, adapterAgain);
-            fontWeightPickerNumber.Adapter = adapterAgain2;
+            var fontWeightNames = new List<string>();
+            fontWeightNames.Add(myClass.myClass.fontWeightNormalText);
+            fontWeightNames.Add(myClass.myClass.fontWeightBoldText);
+            fontWeightNames.Add(myClass.myClass.fontWeightBoldItalicText);
+            fontWeightNames.Add(myClass.myClass.fontWeightItalicText);
+            fontWeightPickerNumber.Adapter = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, fontWeightNames);
             fontWeightPickerNumber.SetBackgroundColor(Color.DarkGray);
             // Any stored weight other than the three known names selects index 3, which is Italic.
             fontWeightPickerNumber.SetSelection(
                 fontWeightPosition(App.save.GetString("settingsVerseNumberFontWeight", "Normal")));
             fontWeightPickerNumber.LayoutParameters.Height = originalHeight;
 
-            var tableRow3331 = FindViewById<TableRow>(Resource.Id.tableRow3336);
-            tableRow3331.LayoutParameters.Width = originalWidth;
-            tableRow3331.LayoutParameters.Height = originalHeight;
+            var tableRow3336 = FindViewById<TableRow>(Resource.Id.tableRow3336);
+            tableRow3336.LayoutParameters.Width = originalWidth;
+            tableRow3336.LayoutParameters.Height = originalHeight;
             var fontWeightPickerVerse = FindViewById<Spinner>(Resource.Id.fontWeightPickerVerse);
             fontWeightPickerVerse.Post(() => { fontWeightPickerVerse.ItemSelected += fontWeightPickerVerse_ItemSelected; });
-            adapterAgain = new List<string>();
-            adapterAgain.Add(myClass.myClass.fontWeightNormalText);
-            adapterAgain.Add(myClass.myClass.fontWeightBoldText);
-            adapterAgain.Add(myClass.myClass.fontWeightBoldItalicText);
-            adapterAgain.Add(myClass.myClass.fontWeightItalicText);
-            var adapterAgain22 = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, adapterAgain);
-            fontWeightPickerVerse.Adapter = adapterAgain22;
+            fontWeightNames = new List<string>();
+            fontWeightNames.Add(myClass.myClass.fontWeightNormalText);
+            fontWeightNames.Add(myClass.myClass.fontWeightBoldText);
+            fontWeightNames.Add(myClass.myClass.fontWeightBoldItalicText);
+            fontWeightNames.Add(myClass.myClass.fontWeightItalicText);
+            fontWeightPickerVerse.Adapter = new ArrayAdapter<string>(this, Resource.Layout.settingsSpinner, fontWeightNames);
             fontWeightPickerVerse.SetBackgroundColor(Color.DarkGray);
             fontWeightPickerVerse.SetSelection(
                 fontWeightPosition(App.save.GetString("settingsVerseTextFontWeight", "Normal")));
             fontWeightPickerVerse.LayoutParameters.Height = originalHeight;
 
             var tableRow3335 = FindViewById<TableRow>(Resource.Id.tableRow3335);
-            var lp3331 = new TableRow.LayoutParams(originalWidth, originalHeight);
-            lp3331.SetMargins(originalWidth + 20, -originalHeight - fontFamilyHeading1.MaxHeight, 0, 0);
-            tableRow3335.LayoutParameters = lp3331;
+            var lp3335 = new TableRow.LayoutParams(originalWidth, originalHeight);
+            lp3335.SetMargins(originalWidth + 20, -originalHeight - fontFamilyHeading1.MaxHeight, 0, 0);
+            tableRow3335.LayoutParameters = lp3335;
 
             appBarButtonPrevious = FindViewById<ImageButton>(Resource.Id.appBarButtonPrevious);
             appBarButtonPlay = FindViewById<ImageButton>(Resource.Id.appBarButtonPlay);
@@ -603,17 +598,17 @@ namespace content
             // Fixed 100 px square icons. The right margins space them out, and the negative left
             // margin pulls the first icon toward the edge.
             var size = 100;
-            var lp4 = new LinearLayout.LayoutParams(size, size);
-            var lp3 = new LinearLayout.LayoutParams(size, size);
-            var lp2 = new LinearLayout.LayoutParams(size, size);
-            lp4.LeftMargin = -15;
-            lp4.RightMargin = 100;
-            appBarButtonPrevious.LayoutParameters = lp4;
-            lp3.LeftMargin = 0;
-            lp3.RightMargin = 100;
-            appBarButtonPlay.LayoutParameters = lp3;
-            lp2.LeftMargin = 0;
-            appBarButtonNext.LayoutParameters = lp2;
+            var lpPrevious = new LinearLayout.LayoutParams(size, size);
+            var lpPlay = new LinearLayout.LayoutParams(size, size);
+            var lpNext = new LinearLayout.LayoutParams(size, size);
+            lpPrevious.LeftMargin = -15;
+            lpPrevious.RightMargin = 100;
+            appBarButtonPrevious.LayoutParameters = lpPrevious;
+            lpPlay.LeftMargin = 0;
+            lpPlay.RightMargin = 100;
+            appBarButtonPlay.LayoutParameters = lpPlay;
+            lpNext.LeftMargin = 0;
+            appBarButtonNext.LayoutParameters = lpNext;
             appBarButtonPrevious.SetBackgroundColor(Color.Transparent);
             appBarButtonPlay.SetBackgroundColor(Color.Transparent);
             appBarButtonNext.SetBackgroundColor(Color.Transparent);
@@ -721,8 +716,8 @@ namespace content
             // saved, so opening the page keeps the saved rate.
             if (e.FromUser)
             {
-                var prog = e.Progress / 5.0;
-                App.save.Edit().PutString("audioSpeedRate", prog.ToString()).Commit();
+                var audioSpeedRate = e.Progress / 5.0;
+                App.save.Edit().PutString("audioSpeedRate", audioSpeedRate.ToString()).Commit();
             }
         }
 
@@ -933,7 +928,7 @@ namespace content
             builder = new Android.Support.V7.App.AlertDialog.Builder(this, Android.Resource.Style.ThemeDeviceDefaultNoActionBarFullscreen);
             alert = builder.Create();
 
-            var newScrollView2 = new ScrollView(this);
+            var colorPickerScrollView = new ScrollView(this);
 
             var table = new TableLayout(this);
             table.SetMinimumWidth(300);
@@ -1046,8 +1041,8 @@ namespace content
             table.AddView(row2);
             table.AddView(row3);
 
-            newScrollView2.AddView(table);
-            alert.SetView(newScrollView2);
+            colorPickerScrollView.AddView(table);
+            alert.SetView(colorPickerScrollView);
             alert.Show();
         }
 
@@ -1059,38 +1054,38 @@ namespace content
 
         private void colorPickerSelected_Click(object sender, EventArgs e)
         {
-            var text = (TextView)sender;
+            var colorCircle = (TextView)sender;
 
             if (colorPickerButtonPressed == "NumberColor")
             {
                 // The number colour also tints the three app bar icons. Only the "settingsButton"
                 // key is saved for both.
-                settingsVerseButton1.SetTextColor(Color.ParseColor(text.Tag + ""));
-                settingsVerseButton2.SetTextColor(Color.ParseColor(text.Tag + ""));
-                appBarButtonPrevious.SetColorFilter(Color.ParseColor(text.Tag + ""));
-                appBarButtonPlay.SetColorFilter(Color.ParseColor(text.Tag + ""));
-                appBarButtonNext.SetColorFilter(Color.ParseColor(text.Tag + ""));
-                App.save.Edit().PutString("settingsButton", text.Tag + "").Commit();
+                settingsVerseButton1.SetTextColor(Color.ParseColor(colorCircle.Tag + ""));
+                settingsVerseButton2.SetTextColor(Color.ParseColor(colorCircle.Tag + ""));
+                appBarButtonPrevious.SetColorFilter(Color.ParseColor(colorCircle.Tag + ""));
+                appBarButtonPlay.SetColorFilter(Color.ParseColor(colorCircle.Tag + ""));
+                appBarButtonNext.SetColorFilter(Color.ParseColor(colorCircle.Tag + ""));
+                App.save.Edit().PutString("settingsButton", colorCircle.Tag + "").Commit();
             }
             else if (colorPickerButtonPressed == "VerseColor")
             {
-                settingsVerseText1.SetTextColor(Color.ParseColor(text.Tag + ""));
-                settingsVerseText2.SetTextColor(Color.ParseColor(text.Tag + ""));
-                App.save.Edit().PutString("settingsVerse", text.Tag + "").Commit();
+                settingsVerseText1.SetTextColor(Color.ParseColor(colorCircle.Tag + ""));
+                settingsVerseText2.SetTextColor(Color.ParseColor(colorCircle.Tag + ""));
+                App.save.Edit().PutString("settingsVerse", colorCircle.Tag + "").Commit();
             }
             else if (colorPickerButtonPressed == "BackgroundColor")
             {
                 // Choosing a background colour replaces any chosen image. SetBackgroundColor
                 // creates a new drawable, so the saved opacity has to be applied to it again.
                 App.save.Edit().PutString("settingsImageValue", "Color").Commit();
-                App.save.Edit().PutString("settingsBackground", text.Tag + "").Commit();
-                verseSampleScrollView.SetBackgroundColor(Color.ParseColor(text.Tag + ""));
+                App.save.Edit().PutString("settingsBackground", colorCircle.Tag + "").Commit();
+                verseSampleScrollView.SetBackgroundColor(Color.ParseColor(colorCircle.Tag + ""));
                 verseSampleScrollView.Background.Alpha = settingsOpacitySlider.Progress;
             }
             else if (colorPickerButtonPressed == "AppBarColor")
             {
-                App.save.Edit().PutString("settingsAppBar", text.Tag + "").Commit();
-                toolbarBottom.SetBackgroundColor(Color.ParseColor(text.Tag + ""));
+                App.save.Edit().PutString("settingsAppBar", colorCircle.Tag + "").Commit();
+                toolbarBottom.SetBackgroundColor(Color.ParseColor(colorCircle.Tag + ""));
                 toolbarBottom.Background.Alpha = settingsApplicationBarOpacitySlider.Progress;
             }
 
@@ -1155,10 +1150,10 @@ namespace content
             if (e.FromUser)
             {
                 // The stored size in sp is the slider progress plus App.fontSizeMinValue.
-                var prog = e.Progress + App.fontSizeMinValue;
-                settingsVerseText1.SetTextSize(ComplexUnitType.Sp, prog);
-                settingsVerseText2.SetTextSize(ComplexUnitType.Sp, prog);
-                App.save.Edit().PutInt("settingsVerseFont", prog).Commit();
+                var fontSize = e.Progress + App.fontSizeMinValue;
+                settingsVerseText1.SetTextSize(ComplexUnitType.Sp, fontSize);
+                settingsVerseText2.SetTextSize(ComplexUnitType.Sp, fontSize);
+                App.save.Edit().PutInt("settingsVerseFont", fontSize).Commit();
             }
         }
 
@@ -1173,10 +1168,7 @@ namespace content
             settingsTextButtonSpaceSlider.Progress = App.save.GetString("settingsSpaceLenght", "").Length;
             settingsApplicationBarOpacitySlider.Progress = App.save.GetInt("settingsApplicationBarOpacity", 255);
             settingsOpacitySlider.Progress = App.save.GetInt("settingsBackgroundImageOpacity", 255);
-            var temp = Convert.ToDouble(App.save.GetString("audioSpeedRate", "1"));
-            var intTemp = temp * 5;
-            var floorTemp = Java.Lang.Math.Floor(intTemp);
-            audioSpeedSlider.Progress = ((int)floorTemp);
+            audioSpeedSlider.Progress = (int)Java.Lang.Math.Floor(Convert.ToDouble(App.save.GetString("audioSpeedRate", "1")) * 5);
 
             // Settings page things
             settingsVerseButton1.SetTextSize(ComplexUnitType.Sp, settingsNumberButtonFontSizeSlider.Progress + App.fontSizeMinValue);
@@ -1238,10 +1230,10 @@ namespace content
         {
             if (e.FromUser)
             {
-                var prog = e.Progress + App.fontSizeMinValue;
-                settingsVerseButton1.SetTextSize(ComplexUnitType.Sp, prog);
-                settingsVerseButton2.SetTextSize(ComplexUnitType.Sp, prog);
-                App.save.Edit().PutInt("settingsButtonFont", prog).Commit();
+                var fontSize = e.Progress + App.fontSizeMinValue;
+                settingsVerseButton1.SetTextSize(ComplexUnitType.Sp, fontSize);
+                settingsVerseButton2.SetTextSize(ComplexUnitType.Sp, fontSize);
+                App.save.Edit().PutInt("settingsButtonFont", fontSize).Commit();
             }
         }
 
@@ -1323,13 +1315,13 @@ namespace content
                 StartActivity(intent);
             });
 
-            var killMe = new TextView(this);
-            killMe.Text = myClass.myClass.settingsRestoreDefaults;
-            killMe.SetTextSize(ComplexUnitType.Sp, 18);
-            killMe.SetTextColor(Color.White);
+            var restoreDefaultsText = new TextView(this);
+            restoreDefaultsText.Text = myClass.myClass.settingsRestoreDefaults;
+            restoreDefaultsText.SetTextSize(ComplexUnitType.Sp, 18);
+            restoreDefaultsText.SetTextColor(Color.White);
 
             var scrollViewHolder = new ScrollView(this);
-            scrollViewHolder.AddView(killMe);
+            scrollViewHolder.AddView(restoreDefaultsText);
             scrollViewHolder.SetPadding(30, 30, 30, 0);
 
             messageDialog.SetView(scrollViewHolder);
@@ -1520,47 +1512,47 @@ namespace content
         {
             // The stored family name is also the font file name, so the asset fonts/<name>.ttf has
             // to exist for every entry in the list.
-            var itemPosition = fontFamilyPosition(e.Position);
+            var fontFamily = fontFamilyPosition(e.Position);
 
             // The current saved weight is applied again, so changing the family keeps the chosen
             // style.
-            settingsVerseButton1.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + itemPosition + ".ttf"),
+            settingsVerseButton1.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + fontFamily + ".ttf"),
                 fontWeightPosition(fontWeightPosition(App.save.GetString("settingsVerseNumberFontWeight", "Normal"))));
-            settingsVerseButton2.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + itemPosition + ".ttf"),
+            settingsVerseButton2.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + fontFamily + ".ttf"),
                 fontWeightPosition(fontWeightPosition(App.save.GetString("settingsVerseNumberFontWeight", "Normal"))));
-            App.save.Edit().PutString("settingsVerseNumberFontFamily", itemPosition).Commit();
+            App.save.Edit().PutString("settingsVerseNumberFontFamily", fontFamily).Commit();
         }
 
         private void fontFamilyPickerVerse_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            var itemPosition = fontFamilyPosition(e.Position);
+            var fontFamily = fontFamilyPosition(e.Position);
 
-            settingsVerseText1.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + itemPosition + ".ttf"),
+            settingsVerseText1.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + fontFamily + ".ttf"),
                 fontWeightPosition(fontWeightPosition(App.save.GetString("settingsVerseTextFontWeight", "Normal"))));
-            settingsVerseText2.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + itemPosition + ".ttf"),
+            settingsVerseText2.SetTypeface(Typeface.CreateFromAsset(Assets, "fonts/" + fontFamily + ".ttf"),
                 fontWeightPosition(fontWeightPosition(App.save.GetString("settingsVerseTextFontWeight", "Normal"))));
-            App.save.Edit().PutString("settingsVerseTextFontFamily", itemPosition).Commit();
+            App.save.Edit().PutString("settingsVerseTextFontFamily", fontFamily).Commit();
         }
 
         private void fontWeightPickerNumber_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            var position = fontWeightPosition(e.Position);
+            var style = fontWeightPosition(e.Position);
 
             // The new style is applied to the typeface already in use, so the chosen family stays
             // as it is.
-            settingsVerseButton1.SetTypeface(settingsVerseButton1.Typeface, position);
+            settingsVerseButton1.SetTypeface(settingsVerseButton1.Typeface, style);
             // Both previews take the first view's typeface, so the two always match.
-            settingsVerseButton2.SetTypeface(settingsVerseButton1.Typeface, position);
-            App.save.Edit().PutString("settingsVerseNumberFontWeight", fontWeightPosition(position)).Commit();
+            settingsVerseButton2.SetTypeface(settingsVerseButton1.Typeface, style);
+            App.save.Edit().PutString("settingsVerseNumberFontWeight", fontWeightPosition(style)).Commit();
         }
 
         private void fontWeightPickerVerse_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            var position = fontWeightPosition(e.Position);
+            var style = fontWeightPosition(e.Position);
 
-            settingsVerseText1.SetTypeface(settingsVerseText1.Typeface, position);
-            settingsVerseText2.SetTypeface(settingsVerseText1.Typeface, position);
-            App.save.Edit().PutString("settingsVerseTextFontWeight", fontWeightPosition(position)).Commit();
+            settingsVerseText1.SetTypeface(settingsVerseText1.Typeface, style);
+            settingsVerseText2.SetTypeface(settingsVerseText1.Typeface, style);
+            App.save.Edit().PutString("settingsVerseTextFontWeight", fontWeightPosition(style)).Commit();
         }
 
         #endregion
