@@ -1334,99 +1334,99 @@ namespace content
         /// </summary>
         private string fontFamilyPosition(int position)
         {
-            var temp = "";
+            var familyName = "";
             if (position == 0)
             {
-                temp = "Constantia";
+                familyName = "Constantia";
             }
             else if (position == 1)
             {
-                temp = "CourierNew";
+                familyName = "CourierNew";
             }
             else if (position == 2)
             {
-                temp = "ComicSansMS";
+                familyName = "ComicSansMS";
             }
             else if (position == 3)
             {
-                temp = "SegoeUiLight";
+                familyName = "SegoeUiLight";
             }
             else if (position == 4)
             {
-                temp = "Calibri";
+                familyName = "Calibri";
             }
             else if (position == 5)
             {
-                temp = "Cambria";
+                familyName = "Cambria";
             }
             else if (position == 6)
             {
-                temp = "TrebuchetMS";
+                familyName = "TrebuchetMS";
             }
             else if (position == 7)
             {
-                temp = "LucidaSansUnicode";
+                familyName = "LucidaSansUnicode";
             }
             else if (position == 8)
             {
-                temp = "CenturyGothic";
+                familyName = "CenturyGothic";
             }
             else
             {
-                temp = "FranklinGothic";
+                familyName = "FranklinGothic";
             }
 
-            return temp;
+            return familyName;
         }
 
         /// <summary>
         /// The reverse of fontFamilyPosition. Any unknown name, including an empty one, gives 9.
         /// </summary>
-        private int fontFamilyReturnInt(string position)
+        private int fontFamilyReturnInt(string familyName)
         {
-            var temp = 0;
-            if (position == "Constantia")
+            var position = 0;
+            if (familyName == "Constantia")
             {
-                temp = 0;
+                position = 0;
             }
-            else if (position == "CourierNew")
+            else if (familyName == "CourierNew")
             {
-                temp = 1;
+                position = 1;
             }
-            else if (position == "ComicSansMS")
+            else if (familyName == "ComicSansMS")
             {
-                temp = 2;
+                position = 2;
             }
-            else if (position == "SegoeUiLight")
+            else if (familyName == "SegoeUiLight")
             {
-                temp = 3;
+                position = 3;
             }
-            else if (position == "Calibri")
+            else if (familyName == "Calibri")
             {
-                temp = 4;
+                position = 4;
             }
-            else if (position == "Cambria")
+            else if (familyName == "Cambria")
             {
-                temp = 5;
+                position = 5;
             }
-            else if (position == "TrebuchetMS")
+            else if (familyName == "TrebuchetMS")
             {
-                temp = 6;
+                position = 6;
             }
-            else if (position == "LucidaSansUnicode")
+            else if (familyName == "LucidaSansUnicode")
             {
-                temp = 7;
+                position = 7;
             }
-            else if (position == "CenturyGothic")
+            else if (familyName == "CenturyGothic")
             {
-                temp = 8;
+                position = 8;
             }
             else
             {
-                temp = 9;
+                position = 9;
             }
 
-            return temp;
+            return position;
         }
 
         /// <summary>
@@ -1434,78 +1434,78 @@ namespace content
         /// </summary>
         private TypefaceStyle fontWeightPosition(int position)
         {
-            var temp = TypefaceStyle.Normal;
+            var style = TypefaceStyle.Normal;
             if (position == 0)
             {
-                temp = TypefaceStyle.Normal;
+                style = TypefaceStyle.Normal;
             }
             else if (position == 1)
             {
-                temp = TypefaceStyle.Bold;
+                style = TypefaceStyle.Bold;
             }
             else if (position == 2)
             {
-                temp = TypefaceStyle.BoldItalic;
+                style = TypefaceStyle.BoldItalic;
             }
             else
             {
-                temp = TypefaceStyle.Italic;
+                style = TypefaceStyle.Italic;
             }
 
-            return temp;
+            return style;
         }
 
         /// <summary>
         /// Turns a style into the name stored in preferences.
         /// </summary>
-        private string fontWeightPosition(TypefaceStyle position)
+        private string fontWeightPosition(TypefaceStyle style)
         {
-            var temp = "Normal";
-            if (position == TypefaceStyle.Normal)
+            var weightName = "Normal";
+            if (style == TypefaceStyle.Normal)
             {
-                temp = "Normal";
+                weightName = "Normal";
             }
-            else if (position == TypefaceStyle.Bold)
+            else if (style == TypefaceStyle.Bold)
             {
-                temp = "Bold";
+                weightName = "Bold";
             }
-            else if (position == TypefaceStyle.BoldItalic)
+            else if (style == TypefaceStyle.BoldItalic)
             {
-                temp = "BoldItalic";
+                weightName = "BoldItalic";
             }
             else
             {
-                temp = "Italic";
+                weightName = "Italic";
             }
 
-            return temp;
+            return weightName;
         }
 
         /// <summary>
         /// Turns a stored weight name into a spinner index. Any unknown name gives 3, which is
         /// Italic.
         /// </summary>
-        private int fontWeightPosition(string position)
+        private int fontWeightPosition(string weightName)
         {
-            var temp = 0;
-            if (position == "Normal")
+            var position = 0;
+            if (weightName == "Normal")
             {
-                temp = 0;
+                position = 0;
             }
-            else if (position == "Bold")
+            else if (weightName == "Bold")
             {
-                temp = 1;
+                position = 1;
             }
-            else if (position == "BoldItalic")
+            else if (weightName == "BoldItalic")
             {
-                temp = 2;
+                position = 2;
             }
             else
             {
-                temp = 3;
+                position = 3;
             }
 
-            return temp;
+            return position;
         }
 
         private void fontFamilyPickerNumber_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
