@@ -609,57 +609,57 @@ public static readonly string serverLinkBroken = "Servidor fora do ar.";
         public static string getProperMonthText(int toConvertMonth)
         {
 
-            string m = "";
+            string monthText = "";
 
             if (toConvertMonth == 1)
             {
-                m = "Janeiro";
+                monthText = "Janeiro";
             }
             else if (toConvertMonth == 2)
             {
-                m = "Fevereiro";
+                monthText = "Fevereiro";
             }
             else if (toConvertMonth == 3)
             {
-                m = "Março";
+                monthText = "Março";
             }
             else if (toConvertMonth == 4)
             {
-                m = "Abril";
+                monthText = "Abril";
             }
             else if (toConvertMonth == 5)
             {
-                m = "Maio";
+                monthText = "Maio";
             }
             else if (toConvertMonth == 6)
             {
-                m = "Junho";
+                monthText = "Junho";
             }
             else if (toConvertMonth == 7)
             {
-                m = "Julho";
+                monthText = "Julho";
             }
             else if (toConvertMonth == 8)
             {
-                m = "Agosto";
+                monthText = "Agosto";
             }
             else if (toConvertMonth == 9)
             {
-                m = "Setembro";
+                monthText = "Setembro";
             }
             else if (toConvertMonth == 10)
             {
-                m = "Outubro";
+                monthText = "Outubro";
             }
             else if (toConvertMonth == 11)
             {
-                m = "Novembro";
+                monthText = "Novembro";
             }
             else if (toConvertMonth == 12)
             {
-                m = "Dezembro";
+                monthText = "Dezembro";
             }
-            return m;
+            return monthText;
         }
     }
 }
